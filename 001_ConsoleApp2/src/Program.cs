@@ -46,7 +46,7 @@ class Program
 
     static void FajlBeolvas()
     {
-        string fajlnev = "C:\\Users\\felhasznalo\\Desktop\\C#\\ProgaOra\\20240920\\varosok.txt";
+        string fajlnev = "varosok.txt";
 
         using (StreamReader sr = new StreamReader(fajlnev))
         {

@@ -42,7 +42,7 @@ internal class Program
     }
     internal static void Beolvas()
     {
-        string path = "C:\\Users\\dalrelix\\Desktop\\C#\\ProgaOra\\20240920\\tanulok.txt";
+        string path = "tanulok.txt";
         using (StreamReader sr = new StreamReader(path))
         {
             // The first line is read and dropped as a header; an empty file leaves the list empty.

@@ -133,7 +133,7 @@ namespace Fizetes
 
         public static void DataRead()
         {
-            string path = @"C:\Users\felhasznalo\Desktop\C#\ProgaOra\20240905\berek2020.txt";
+            string path = "berek2020.txt";
             FileStream fs = new FileStream(path,FileMode.Open,FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
             // The first line is read and dropped as a header; an empty file leaves sor null and no
