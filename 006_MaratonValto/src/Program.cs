@@ -80,7 +80,7 @@ namespace MaratonValto
             Console.WriteLine("7. feladat:");
             //LINQ-val kiválogatjuk azokat a köröket, amelyek ideje percben legfeljebb 30
             IEnumerable<Eredmeny> gyorsak = from eredmeny in eredmenyek
-                                     where eredmeny.Ido/60 <= 30
+                                     where eredmeny.Ido/60.0 <= 30
                                      select eredmeny;
             // The query is deferred and is only evaluated while GyorsakCreate enumerates it.
             GyorsakCreate(gyorsak);
