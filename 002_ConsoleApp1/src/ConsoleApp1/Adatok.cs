@@ -3,7 +3,7 @@ using ConsoleApp1;
 
 namespace ConsoleApp1
 {
-    // 1. Adatmodell osztályok
+    // Adatmodell osztályok
     public class Alkalmazott
     {
         public string nev;
@@ -34,7 +34,7 @@ namespace ConsoleApp1
         }
     }
 
-    // 2. Mock adatok (global)
+    // Mock adatok (global)
     public static class Data
     {
         /// <summary>
