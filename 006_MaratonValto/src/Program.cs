@@ -114,8 +114,7 @@ namespace MaratonValto
             {
                 // Summing as double keeps the final division from truncating like integer division
                 // would.
-                double eredmenyDouble = Convert.ToDouble(eredmeny.Ido);
-                osszes += eredmenyDouble;
+                osszes += eredmeny.Ido;
             }
             // With no results this divides 0 by 0 and returns NaN rather than throwing.
             return osszes / eredmenyek.Count;
